@@ -1,0 +1,16 @@
+using Elsazo.MatrixMobile.CF.DomainObjects;
+using Elsazo.MatrixMobile.CF.Enumerations;
+using Common.CF;
+using PELVAVIO.Common.Data;
+
+namespace Elsazo.MatrixMobile.CF.Enumerations{
+	///<summary>
+	/// Valid set of values for the  Status element in Tender Driver messages
+	///</summary>
+	public enum PersonnelTenderStatus{
+		SUBMITTED = 100000,
+		ACCEPTED = 100001,
+		REJECTED = 100002,
+		CANCELLED = 100003,
+	}
+}

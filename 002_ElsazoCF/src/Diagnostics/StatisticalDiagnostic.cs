@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using Elsazo.CF.Diagnostics;
+
+namespace Elsazo.CF.Diagnostics
+{
+    public static class StatisticalDiagnostic
+    {
+        private static List<StatisticalDiagnosticTest> diagnosticTests = new List<StatisticalDiagnosticTest>();
+
+        /// <summary>
+        /// Every public entry point is a no-op while this is false, so nothing recorded earlier is
+        /// reported after switching it on.
+        /// </summary>
+        public static bool ShowDiagnostics = false;
+
+        public static void AddDiagonisticTest(string testGroupName)
+        {
+            if(ShowDiagnostics)
+              AddDiagonisticTest(testGroupName, null);
+        }
+
+        public static void StartDiagonisticTest(string testGroupName, string comment)
+        {
+            if (ShowDiagnostics)
+            {
+                AddDiagonisticTest(testGroupName, comment);
+                // The group is created without its own sub-step, so the group stopwatch starts
+                // here rather than on the first sub-step.
+                Start(testGroupName, null);
+            }
+        }
+
+        public static void StartSubDiagnostic(string testGroup, string subTest)
+        {
+            if (ShowDiagnostics)
+            {
+                // Duplicate sub-step names add another entry, but Start and End only ever touch
+                // the first one.
+                AddSubDiagnostic(testGroup, subTest);
+                Start(testGroup, subTest);
+            }
+        }
+
+        public static void AddDiagonisticTest(string testGroupName, string comment)
+        {
+
+            if (ShowDiagnostics)
+            {
+                // Matching is by exact name; a second add with the same name replaces the whole
+                // list with one fresh group, not a second entry.
+                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroupName);
+                if (statiscalReporter != null)
+                {
+                    if (statiscalReporter.stopWatch.IsRunning)
+                        statiscalReporter.stopWatch.Stop();
+                    // Finding an existing group with this name discards every group, not just the
+                    // match, so only the most recent group keeps its timers and comments.
+                    diagnosticTests.Clear();
+
+                }
+                diagnosticTests.Add(new StatisticalDiagnosticTest { Testgroup = testGroupName, Comment = comment });
+            }
+        }
+
+        public static void AddSubDiagnostic(string testGroup, string subTest)
+        {
+
+            if (ShowDiagnostics)
+            {
+                if (!String.IsNullOrEmpty(testGroup))
+                {
+                    if (ShowDiagnostics)
+                    {
+                        StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                        if (statiscalReporter != null)
+                            statiscalReporter.mobileDiagnosticTimers.Add(new MobileDiagnosticTimer { Name = subTest });
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Blocks until the dialog closes; the dialog result has no effect.
+        /// </summary>
+        public static void DisplayDiagnostics(string testGroupName)
+        {
+            if (ShowDiagnostics)
+            {
+                StatisticalDiagnosticTest statisitcaldiagnosticTest = BuildDiagnosticsReport(testGroupName);
+
+                using (Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer diagnosticTest = new Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer(statisitcaldiagnosticTest))
+                {
+                    if (diagnosticTest.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    {
+                    }
+                }
+            }
+        }
+
+
+        
+
+       
+
+        public static StatisticalDiagnosticTest BuildDiagnosticsReport(string testGroupName)
+        {
+
+          
+
+                string report = null;
+                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroupName);
+                if (statiscalReporter != null)
+                {
+                    report = "Test Name: " + statiscalReporter.Testgroup + Environment.NewLine;
+                    if (!String.IsNullOrEmpty(statiscalReporter.Comment))
+                    {
+                        report += "Comment: " + statiscalReporter.Comment + Environment.NewLine;
+                    }
+                    // Milliseconds split into whole seconds and a three-digit fraction, e.g. 12345
+                    // ms becomes "12.345 secs.".
+                    report += "Duration: " + (statiscalReporter.stopWatch.ElapsedMilliseconds / 1000).ToString() + "." + (statiscalReporter.stopWatch.ElapsedMilliseconds % 1000).ToString("000") + " secs." + Environment.NewLine + Environment.NewLine;
+                    foreach (MobileDiagnosticTimer mobileDiagnosticTimer in statiscalReporter.mobileDiagnosticTimers)
+                    {
+                        Int64 diffInMilliSeconds = 0;
+                        report = report + " Sub test: " + mobileDiagnosticTimer.Name + Environment.NewLine;
+                        // A value of 0 means not recorded, so a sub-step started at exactly 0 ms
+                        // on the group stopwatch is reported as never started.
+                        if (mobileDiagnosticTimer.Start > 0 && mobileDiagnosticTimer.End > 0)
+                        {
+                            diffInMilliSeconds = mobileDiagnosticTimer.End - mobileDiagnosticTimer.Start;
+                            // A zero or negative span, such as End taken before a later Start,
+                            // prints as 0.0 instead of a negative time.
+                            if (diffInMilliSeconds > 0)
+                                report = report + " Duration: " + (diffInMilliSeconds / 1000).ToString() + "." + (diffInMilliSeconds % 1000).ToString("000") + " secs." + Environment.NewLine;
+                            else
+                                report = report + " Duration: 0.0 sec." + Environment.NewLine;
+                        }
+                        else
+                        {
+                            // Incomplete sub-steps show the raw offsets from the group stopwatch
+                            // start rather than a duration.
+                            if (mobileDiagnosticTimer.Start > 0)
+                                report = report + " Started: " + (mobileDiagnosticTimer.Start / 1000).ToString() + "." + (mobileDiagnosticTimer.Start % 1000).ToString("000") + " secs." + Environment.NewLine;
+                            if (mobileDiagnosticTimer.End > 0)
+                                report = report + " End: " + (mobileDiagnosticTimer.End / 1000).ToString() + "." + (mobileDiagnosticTimer.End % 1000).ToString("000") + " secs." + Environment.NewLine;
+
+                        }
+
+                        if (!String.IsNullOrEmpty(mobileDiagnosticTimer.Comment))
+                        {
+                            report += " Comments: " + mobileDiagnosticTimer.Comment + Environment.NewLine;
+                        }
+                       
+                    }
+                  statiscalReporter.Report = report;
+
+                }
+
+
+
+                // Returns null when no group has this name; Report is only rebuilt when the group
+                // exists.
+                return statiscalReporter;
+
+            
+        }
+
+
+       public static void  Start(string testGroup, string subTest)
+        {
+            if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
+            {
+                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statiscalReporter != null)
+                {
+                    // The group stopwatch only starts once, so sub-step offsets all share the
+                    // group's origin; starting a sub-step also starts the group clock.
+                    if (!statiscalReporter.stopWatch.IsRunning)
+                        statiscalReporter.stopWatch.Start();
+                    if (!String.IsNullOrEmpty(subTest))
+                    {
+                        // Only the first sub-step with a matching name is updated; duplicate names
+                        // leave later entries untouched.
+                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        if (timer != null)
+                            timer.Start = statiscalReporter.stopWatch.ElapsedMilliseconds;
+                    }
+
+                }
+            }
+        }
+
+        public static void End(string testGroup, string subTest)
+        {
+            if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
+            {
+                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statiscalReporter != null)
+                {
+                  
+                    // Without a sub-step name this stops the group stopwatch; with one it records
+                    // an offset and leaves the clock running.
+                    if (!String.IsNullOrEmpty(subTest))
+                    {
+                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        if (timer != null)
+                            timer.End = statiscalReporter.stopWatch.ElapsedMilliseconds;
+                    }
+                    else
+                    {
+                        if (statiscalReporter.stopWatch.IsRunning == true)
+                            statiscalReporter.stopWatch.Stop();
+                    }
+
+                }
+            }
+
+        }
+
+
+        public static void AddComment(string testGroup, string subTest, string comment)
+        {
+            if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
+            {
+                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statiscalReporter != null)
+                {
+
+                    // An empty sub-step name sets the group comment, overwriting any comment given
+                    // when the group was added.
+                    if (!String.IsNullOrEmpty(subTest))
+                    {
+                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        if (timer != null)
+                            timer.Comment = comment;
+                    }
+                    else
+                        statiscalReporter.Comment = comment;
+
+                }
+            }
+
+        }
+
+    }
+   
+}

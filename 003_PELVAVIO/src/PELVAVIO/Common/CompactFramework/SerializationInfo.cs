@@ -1,0 +1,29 @@
+/*
+ * Passed to ISerializable.GetObjectData as the container for an object's named entries. Callers
+ * add values by name, data and type, and read them back by name and expected type.
+ */
+using System;
+
+namespace PELVAVIO.Common.CompactFramework
+{
+    /// <summary>
+    /// Stores data for serialized object being serialized or deserialized.
+    /// </summary>
+    public class SerializationInfo
+    {
+        /// <summary>
+        /// Return data for specified entry
+        /// </summary>
+        public object GetValue( string name, Type type )
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Add a data element to the serialized info structure
+        /// </summary>
+        public void AddValue( string name, object data, Type type )
+        {
+        }
+    }
+}
