@@ -3,6 +3,7 @@
  * add values by name, data and type, and read them back by name and expected type.
  */
 using System;
+using System.Collections.Generic;
 
 namespace PELVAVIO.Common.CompactFramework
 {
@@ -16,7 +17,7 @@ namespace PELVAVIO.Common.CompactFramework
         /// </summary>
         public object GetValue( string name, Type type )
         {
-            return null;
+            return m_Values[ name ];
         }
 
         /// <summary>
@@ -24,6 +25,10 @@ namespace PELVAVIO.Common.CompactFramework
         /// </summary>
         public void AddValue( string name, object data, Type type )
         {
+            m_Values[ name ] = data;
         }
+
+        // Entries by name
+        private readonly Dictionary<string, object> m_Values = new Dictionary<string, object>();
     }
 }
