@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using Elsazo.MatrixMobile.CF.DomainObjects;
+using PELVAVIO.Common.CompactFramework;
 using Elsazo.CF.DataAccess;
 using Elsazo.CF.BusinessRules;
 

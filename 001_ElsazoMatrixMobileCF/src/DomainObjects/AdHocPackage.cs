@@ -12,7 +12,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	//
 	//-----------------------------------------------------------------------
 	[Serializable]
-	public class AdHocPackage : DomainObject, ISerializable, IBinarySerializable
+	public class AdHocPackage : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 
 		// Constructor

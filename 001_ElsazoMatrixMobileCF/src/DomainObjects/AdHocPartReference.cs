@@ -4,6 +4,8 @@ using System.Text;
 using PELVAVIO.Common.CompactFramework;
 using Elsazo.CF;
 using System.Runtime.Serialization;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using System.Text;
 
 // BO Package includes:

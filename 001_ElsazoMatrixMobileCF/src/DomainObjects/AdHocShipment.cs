@@ -15,6 +15,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	using System.Runtime.Serialization;
 	using System.Text;
 	using PELVAVIO.Common.CompactFramework;
+	using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+	using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 	/// <summary>
 	/// Offers two entry points that produce the same bytes. The ISerializable pair (serialization

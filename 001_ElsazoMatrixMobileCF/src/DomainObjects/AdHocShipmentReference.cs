@@ -13,7 +13,7 @@ using PELVAVIO.Common.CompactFramework;
 namespace Elsazo.MatrixMobile.CF.DomainObjects
 {
 	[Serializable()]
-	public class AdHocShipmentReference : DomainObject, ISerializable, IBinarySerializable
+	public class AdHocShipmentReference : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		private int m_REFERENCE_TYPE_ID;
 		private string m_REFERENCE_NUMBER;

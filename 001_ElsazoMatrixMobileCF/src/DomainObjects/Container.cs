@@ -5,7 +5,7 @@ using PELVAVIO.Common.CompactFramework;
 namespace Elsazo.MatrixMobile.CF.DomainObjects 
 {
   [Serializable()]
-  public class Container : PELVAVIO.Common.CompactFramework.DomainObject, PELVAVIO.Common.CompactFramework.ISerializable, PELVAVIO.Common.CompactFramework.IBinarySerializable
+  public class Container : PELVAVIO.Common.CompactFramework.DomainObject, System.Runtime.Serialization.ISerializable, PELVAVIO.Common.CompactFramework.IBinarySerializable
   {
     #region Attributes
 

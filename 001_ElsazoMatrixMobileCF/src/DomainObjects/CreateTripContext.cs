@@ -4,6 +4,8 @@ using System.Text;
 using System.Runtime.Serialization;
 
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects
 {

@@ -3,9 +3,7 @@ using System.IO;
 using System.Text;
 using System.Globalization;
 using System.Runtime.Serialization;
-using Elsazo.MatrixMobile.CF.DataManagerFramework;
 using PELVAVIO.Common.CompactFramework;
-using Elsazo.MatrixMobile.CF.ApplicationServices;
 using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
 using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 

@@ -4,11 +4,10 @@ using System;
 using System.IO;
 using System.Text;
 using System.Runtime.Serialization;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 using Elsazo.MatrixMobile.CF.DomainObjects;
-using Elsazo.MatrixMobile.CF.EntityDataSets;
-using Elsazo.MatrixMobile.CF.Utility;
-using PELVAVIO.Common.CompactFramework.Logging;
 
 
 

@@ -17,7 +17,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	///    This container class is sent by the handheld towards the server.    It contains almost all of the information that the handheld collected during the finalization of the stop.</summary>
 	/// -----------------------------------------------------------------------------
 	[Serializable()]
-	public class StopUpdateDoc : DomainObject , ISerializable, IBinarySerializable
+	public class StopUpdateDoc : DomainObject , System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		private string m_HANDHELD_EQUIPMENT_ID;
 		private bool m_HANDHELD_EQUIPMENT_IDIsNull;

@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using System.IO;
-using PELVAVIO.Common.Data;
 using PELVAVIO.Common.CompactFramework;
-using Common.CF;
 using Elsazo.MatrixMobile.CF.Enumerations;
 using Elsazo.MatrixMobile.CF.DomainObjects;
 namespace Elsazo.MatrixMobile.CF.DomainObjects{

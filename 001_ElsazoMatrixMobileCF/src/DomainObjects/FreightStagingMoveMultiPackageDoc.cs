@@ -15,6 +15,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
     using System.IO;
     using System.Text;
     using System.Runtime.Serialization;
+    using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+    using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
     /// <summary>
     /// Domain object class generated for MatrixMobileCFLib.FreightStagingMoveMultiPackageDoc

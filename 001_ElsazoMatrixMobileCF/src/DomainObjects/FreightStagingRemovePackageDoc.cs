@@ -9,7 +9,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
     /// Contains the DomainObject and persistence logic for FreightStagingRemovePackageDoc
     /// </summary>
     [Serializable()]
-    public class FreightStagingRemovePackageDoc : DomainObject, ISerializable, IBinarySerializable
+    public class FreightStagingRemovePackageDoc : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
     {
         #region Construction
 

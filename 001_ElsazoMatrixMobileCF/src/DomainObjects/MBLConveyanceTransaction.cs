@@ -9,7 +9,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
     /// Contains the DomainObject and persistence logic for MBLConveyanceTransaction
     /// </summary>
     [Serializable()]
-    public class MBLConveyanceTransaction : DomainObject, ISerializable, IBinarySerializable
+    public class MBLConveyanceTransaction : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
     {
         #region Construction
 

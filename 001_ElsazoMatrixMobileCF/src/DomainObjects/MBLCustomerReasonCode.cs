@@ -10,7 +10,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	/// flag, and both are written to the stream.
 	/// </summary>
 	[Serializable]
-	public class MBLCustomerReasonCode : DomainObject, ISerializable, IBinarySerializable
+	public class MBLCustomerReasonCode : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		private int m_REASON_CODE_ID;
 		private int m_CUSTOMER_ID;

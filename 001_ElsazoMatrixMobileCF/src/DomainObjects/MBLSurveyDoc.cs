@@ -12,7 +12,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 	using System.Data;
 	using System.Data.SqlClient;
 	using PELVAVIO.Common.CompactFramework;
-	using PELVAVIO.Common.CompactFramework.Data;
 
 	[Serializable()]
 	public class MBLSurveyDoc : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable {

@@ -13,7 +13,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	/// IsNull flags. Every constructor and DeserializeValues must reset the same defaults.
 	/// </summary>
 	[Serializable]
-	public class MBLSurveyTemplateConfig: DomainObject, ISerializable, IBinarySerializable
+	public class MBLSurveyTemplateConfig: DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		#region Property Variables
 		private int m_SCM_SURVEY_TEMPLATE_CONFIG_ID;

@@ -11,7 +11,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 	using System.Data;
 	using System.Data.SqlClient;
 	using PELVAVIO.Common.CompactFramework;
-	using PELVAVIO.Common.CompactFramework.Data;
 
 	[Serializable()]
 	public class MBLSurveyTemplateReasonCode : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable {

@@ -15,7 +15,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	/// Domain Object used to store a value entry for a survey question.
 	/// </summary>
 	[Serializable]
-	public class MBLSurveyValue : DomainObject, ISerializable, IBinarySerializable
+	public class MBLSurveyValue : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		private int m_SCM_SURVEY_QUESTION_VALUE_ID = int.MinValue;
 		private int m_SCM_SURVEY_QUESTION_ID = int.MinValue;

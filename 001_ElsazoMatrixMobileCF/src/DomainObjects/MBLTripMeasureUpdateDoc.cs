@@ -3,6 +3,8 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using Elsazo.MatrixMobile.CF.DomainObjects.Params;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects

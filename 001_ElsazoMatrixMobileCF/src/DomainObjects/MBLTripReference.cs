@@ -10,7 +10,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	/// domain objects.
 	/// </summary>
 	[Serializable]
-	public class MBLTripReference : DomainObject, ISerializable, IBinarySerializable
+	public class MBLTripReference : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		/// <summary>
 		/// Int32.MinValue marks an unset ID. A null REFERENCE_NUMBER travels as a flag with no

@@ -1,6 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using System.Text;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects {

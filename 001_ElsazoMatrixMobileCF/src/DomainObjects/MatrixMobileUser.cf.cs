@@ -13,6 +13,8 @@ using System.Text;
 using System.IO;
 using System.Runtime.Serialization;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using Elsazo.MatrixMobile.CF.DomainObjects;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects

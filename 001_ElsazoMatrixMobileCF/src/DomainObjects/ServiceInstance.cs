@@ -2,6 +2,8 @@ using System;
 using PELVAVIO.Common.CompactFramework;
 using System.Globalization;
 using System.Runtime.Serialization;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using System.IO;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects

@@ -9,7 +9,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
     /// reference and a separate flag.
     /// </summary>
     [System.Serializable]
-    public class ShipmentConsolDoc : DomainObject, PELVAVIO.Common.CompactFramework.ISerializable, IBinarySerializable {
+    public class ShipmentConsolDoc : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable {
         
         private string m_HANDHELD_EQUIPMENT_ID;
         

@@ -18,6 +18,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	using System.IO;
 	using System.Runtime.Serialization;
 	using PELVAVIO.Common.CompactFramework;
+	using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+	using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 	using System.Web.Services.Protocols;
 
 	/// <summary>

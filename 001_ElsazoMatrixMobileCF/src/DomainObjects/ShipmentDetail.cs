@@ -14,6 +14,8 @@ using PELVAVIO.Common.CompactFramework;
 using System.IO;
 using System.Text;
 using System.Runtime.Serialization;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects{
 /// <summary> Summary description for ShipmentDetail.

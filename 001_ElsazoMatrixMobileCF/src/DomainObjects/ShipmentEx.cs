@@ -20,7 +20,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 	/// Serialize and DeserializeValues methods.
 	/// </summary>
 	[Serializable]
-	public class ShipmentEx : DomainObject, ISerializable, IBinarySerializable {
+	public class ShipmentEx : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable {
 		/// <summary>
 		/// Unlike the other simple values, this one has no IsNull flag; int.MinValue is its
 		/// default.

@@ -13,8 +13,9 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	using System.Runtime.Serialization;
 	
 	using PELVAVIO.Common.CompactFramework;
+	using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+	using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 	
-	using Elsazo.CF.Instrumentation;
 	
 	/// <summary>
 	/// Supports two ways to round-trip: ISerializable, where the whole byte form is stored under

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using PELVAVIO.Common.CompactFramework;
 using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
 using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
-using Elsazo.MatrixMobile.CF.DomainObjects.Enumerations;
 namespace Elsazo.MatrixMobile.CF.DomainObjects {
 [Serializable]
     public class ShipmentReceipt

@@ -13,6 +13,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	using System.IO;
 	using System.Runtime.Serialization;
 	using PELVAVIO.Common.CompactFramework;
+	using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+	using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 	[Serializable()]
 	public class Stop : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable

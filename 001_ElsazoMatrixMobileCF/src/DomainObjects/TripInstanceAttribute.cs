@@ -4,6 +4,8 @@ using System.Runtime.Serialization;
 using System.Text;
 using System.Web.Services;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using Elsazo;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects

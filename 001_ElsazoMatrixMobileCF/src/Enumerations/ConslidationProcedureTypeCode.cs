@@ -1,7 +1,5 @@
 using Elsazo.MatrixMobile.CF.DomainObjects;
 using Elsazo.MatrixMobile.CF.Enumerations;
-using Common.CF;
-using PELVAVIO.Common.Data;
 
 namespace Elsazo.MatrixMobile.CF.Enumerations{
 	///<summary>

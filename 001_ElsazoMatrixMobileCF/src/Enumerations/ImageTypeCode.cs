@@ -1,5 +1,3 @@
-using Common.CF;
-using PELVAVIO.Common.Data;
 using Elsazo.MatrixMobile.CF.DomainObjects;
 using Elsazo.MatrixMobile.CF.Enumerations;
 

@@ -6,7 +6,6 @@ using System.Web;
 using System.Net;
 using PELVAVIO.Common.CompactFramework;
 using Elsazo.MatrixMobile.CF.DomainObjects;
-using Elsazo.MatrixMobile.CF.DomainObjects.Enums;
 using Elsazo.MatrixMobile.CF.DomainObjects.Params;
 
 namespace Elsazo.MatrixMobile.CF.ProxyObjects

@@ -3,9 +3,7 @@ using System.IO;
 using System.Text;
 using System.Collections.Generic;
 using PELVAVIO.Common.CompactFramework;
-using Elsazo.CF.Transactions;
 using Elsazo.CF.Configuration;
-using Elsazo.MatrixMobile.CF.Transactions;
 using Elsazo.MatrixMobile.CF.Configuration;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects.Configuration

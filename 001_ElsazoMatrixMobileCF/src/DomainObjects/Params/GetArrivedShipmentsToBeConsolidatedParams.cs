@@ -11,7 +11,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
 	/// length prefix.
 	/// </summary>
 	[Serializable]
-	public class GetArrivedShipmentsToBeConsolidatedParams : DomainObject, ISerializable, IBinarySerializable
+	public class GetArrivedShipmentsToBeConsolidatedParams : DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		/// <summary>
 		/// Int32.MinValue and DateTime.MinValue mark a value as unset. The three nullable IDs also

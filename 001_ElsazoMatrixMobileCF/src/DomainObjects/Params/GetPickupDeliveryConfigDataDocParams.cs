@@ -12,7 +12,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
 	/// constructors and DeserializeValues reset to these defaults, so keep them identical.
 	/// </summary>
 	[Serializable]
-	public class GetPickupDeliveryConfigDataDocParams: DomainObject, ISerializable, IBinarySerializable
+	public class GetPickupDeliveryConfigDataDocParams: DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
 	{
 		#region Property Variables
 		private int m_BUSINESS_UNIT_ID;

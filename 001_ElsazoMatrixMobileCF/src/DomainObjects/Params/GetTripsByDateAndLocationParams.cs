@@ -2,6 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.IO;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 
 using PELVAVIO.Common.CompactFramework;
-using PELVAVIO.Common.CompactFramework.ExceptionHandling;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
 {

@@ -5,7 +5,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
   using PELVAVIO.Common.CompactFramework;
 
   [Serializable()]
-  public class GetTripsByRouteIDNumberAndDateParams : PELVAVIO.Common.CompactFramework.DomainObject, ISerializable, IBinarySerializable
+  public class GetTripsByRouteIDNumberAndDateParams : PELVAVIO.Common.CompactFramework.DomainObject, System.Runtime.Serialization.ISerializable, IBinarySerializable
   {
     #region Attributes
 

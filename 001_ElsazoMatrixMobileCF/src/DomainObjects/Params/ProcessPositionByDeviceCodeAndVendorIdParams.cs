@@ -2,13 +2,14 @@ using System;
 using System.IO;
 using PELVAVIO.Common.CompactFramework;
 using System.Runtime.Serialization;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using System.Web;
 using System.Text;
 using System.Globalization;
-using PELVAVIO.Common.CompactFramework.Exceptions;
 using Elsazo.MatrixMobile.CF.DomainObjects;
 
 namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
