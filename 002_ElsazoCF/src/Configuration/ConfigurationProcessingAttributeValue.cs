@@ -3,6 +3,8 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Text;
 using PELVAVIO.Common.CompactFramework;
+using SerializationInfo = PELVAVIO.Common.CompactFramework.SerializationInfo;
+using StreamingContext = PELVAVIO.Common.CompactFramework.StreamingContext;
 
 namespace Elsazo.CF.Configuration
 {
