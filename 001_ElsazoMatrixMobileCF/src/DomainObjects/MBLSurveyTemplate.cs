@@ -211,7 +211,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects{
 				// "Yard" is written as false, a 1-byte length of 4, then 4 UTF-8 bytes.
 				m_SURVEY_NAME = __booleanIsNull ? null : domainObjectInfo.ReadString();
 				m_SURVEY_NAMEIsNull = domainObjectInfo.ReadBoolean();
-				reader = domainObjectInfo;
+				domainObjectInfo = reader;
 
 				Int32 __subTypeCount;
 				m_SurveyQuestions = null;
@@ -233,7 +233,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects{
                 __booleanIsNull = domainObjectInfo.ReadBoolean();
 				m_SURVEY_NAME = __booleanIsNull ? null : domainObjectInfo.ReadString();
 				m_SURVEY_NAMEIsNull = domainObjectInfo.ReadBoolean();
-				reader = domainObjectInfo;
+				domainObjectInfo = reader;
 
 				Int32 __subTypeCount;
 				m_SurveyQuestions = null;

@@ -283,7 +283,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 		/// </summary>
 		public override string Version
 		{
-			get { return "2.1.0.0"; }
+			get { return "2.2.0.0"; }
 		}
 
 		#endregion

@@ -346,7 +346,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	 {
 		 get
 		 {
-			 return "1.1.0.0";
+			 return "1.2.0.0";
 		 }
 	 }
 		#endregion Public Properties

@@ -5,7 +5,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 	
 	/// <summary>
 	/// Serialized data object representing DomainObject 'Trip',
-	/// version 2.9.0.0.
+	/// version 2.10.0.0.
 	/// </summary>
 	[System.Serializable()]
 	public class Trip : PELVAVIO.Common.CompactFramework.DomainObject, System.Runtime.Serialization.ISerializable, PELVAVIO.Common.CompactFramework.IBinarySerializable
@@ -1247,7 +1247,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 		{
 			get
 			{
-				return "2.9.0.0";
+				return "2.10.0.0";
 			}
 		}
 		
@@ -4053,7 +4053,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 				System.IO.BinaryWriter objectWriter = new System.IO.BinaryWriter(objectDataStream, new System.Text.UTF8Encoding(false, true));
 				// The version string has to come first in the block; DeserializeValues reads it to
 				// choose a layout before any field.
-				objectWriter.Write(this.Version); // 2.9.0.0 Header
+				objectWriter.Write(this.Version); // 2.10.0.0 Header
 				objectWriter.Write(m_TRIP_INSTANCE_ID);
 				objectWriter.Write(m_LANE_SET_ID);
 				objectWriter.Write((m_ROUTE_ID_NUMBER == null)); // INULL 0
