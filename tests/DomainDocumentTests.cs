@@ -117,5 +117,32 @@ namespace Elsazo.Tests
             }
             Assert.True( failures.Count == 0, string.Join( "\n", failures ) );
         }
+
+        [Fact]
+        public void ValidateRefusesStringsPastTheirLength()
+        {
+            Stop stop = new Stop { ENTITY_TYPE = "D", LOCATION_ALIAS = new string( 'a', 30 ) };
+            stop.Validate();
+            stop.LOCATION_ALIAS = new string( 'a', 31 );
+            Assert.Contains( "max length=30 actual length=31 (Stop", Assert.Throws<StringLengthException>( () => stop.Validate() ).Message );
+
+            Trip trip = new Trip { ROUTE_ID_NUMBER = "R1", STOPS = new[] { new Stop { ENTITY_TYPE = "DX" } } };
+            Assert.Contains( "m_ENTITY_TYPE", Assert.Throws<StringLengthException>( () => trip.Validate() ).Message );
+
+            // Every document passes with empty strings; with long ones, those that check lengths throw only StringLengthException.
+            int checking = 0;
+            foreach (Type t in typeof( Trip ).Assembly.GetTypes().Where( t => typeof( DomainObject ).IsAssignableFrom( t ) && !t.IsAbstract && t.GetConstructor( Type.EmptyTypes ) != null ))
+            {
+                foreach (int length in new[] { 0, 5000 })
+                {
+                    DomainObject o = (DomainObject) Activator.CreateInstance( t );
+                    foreach (FieldInfo f in Fields( t ).Where( f => f.FieldType == typeof( string ) )) f.SetValue( o, new string( 'x', length ) );
+                    if (length == 0) o.Validate();
+                    else if (Record.Exception( () => o.Validate() ) is StringLengthException) checking++;
+                    else Assert.Null( Record.Exception( () => o.Validate() ) );
+                }
+            }
+            Assert.True( checking >= 50, checking.ToString() );
+        }
     }
 }
