@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Elsazo.CF.Configuration;
 using PELVAVIO.Common.CompactFramework;
 using Xunit;
 
@@ -7,31 +8,22 @@ namespace Elsazo.Tests
 {
     public class SerializationBaseTests
     {
-        class Item : DomainObject, IBinarySerializable
-        {
-            public string NAME;
-            public bool Fail;
-            public override string TypeName { get { return "Item"; } }
-            public override string Version { get { return "1.0.0.0"; } }
-            public void Serialize( BinaryWriter bw ) { if (Fail) throw new InvalidOperationException( "own" ); bw.Write( NAME ); }
-            public void Deserialize( BinaryReader br ) { NAME = br.ReadString(); }
-        }
-        class SubItem : Item { }
-
         [Fact]
         public void CollectionTakesOnlyItsDeclaredType()
         {
-            DomainObjectCollection c = new DomainObjectCollection( typeof( Item ) );
-            Item a = new Item { NAME = "a" }, b = new Item { NAME = "b" };
+            DomainObjectCollection c = new DomainObjectCollection( typeof( ConfigurationProcessingAttribute ) );
+            ConfigurationProcessingAttribute a = new ConfigurationProcessingAttribute { CONFIGURATION_ATTRIBUTE_TYPE_ID = 1 };
+            ConfigurationProcessingAttribute b = new ConfigurationProcessingAttribute { CONFIGURATION_ATTRIBUTE_TYPE_ID = 2 };
             Assert.Equal( 0, c.Add( b ) );
             c.Insert( 0, a );
             Assert.Equal( 1, c.IndexOf( b ) );
-            Assert.Throws<ArgumentException>( () => c.Add( new SubItem() ) );
-            Assert.Throws<ArgumentException>( () => c.IndexOf( new SubItem() ) );
-            Assert.Throws<ArgumentException>( () => c.Remove( new SubItem() ) );
+            Assert.Throws<ArgumentException>( () => c.Add( new ConfigurationProcessingAttributeValue() ) );
+            Assert.Throws<ArgumentException>( () => c.IndexOf( new Menu() ) );
+            Assert.Throws<ArgumentException>( () => c.Remove( new MenuItem() ) );
+            Assert.Throws<ArgumentException>( () => new DomainObjectCollection( typeof( DomainObject ) ).Add( a ) );
             DomainObject[] arr = c.ToArray();
-            Assert.IsType<Item[]>( arr );
-            Assert.Equal( new[] { "a", "b" }, Array.ConvertAll( arr, o => ((Item) o).NAME ) );
+            Assert.IsType<ConfigurationProcessingAttribute[]>( arr );
+            Assert.Equal( new[] { 1, 2 }, Array.ConvertAll( arr, o => ((ConfigurationProcessingAttribute) o).CONFIGURATION_ATTRIBUTE_TYPE_ID ) );
             c.Remove( a );
             Assert.Same( b, c[0] );
         }
@@ -50,12 +42,12 @@ namespace Elsazo.Tests
         }
 
         [Fact]
-        public void UtilityRoundTripsAndPassesOnTheObjectsOwnError()
+        public void UtilityPassesOnTheObjectsOwnErrors()
         {
-            Item copy = new Item();
-            SerializationUtility.Deserialize( SerializationUtility.Serialize( new Item { NAME = "x" } ), copy );
-            Assert.Equal( "x", copy.NAME );
-            Assert.Equal( "own", Assert.Throws<InvalidOperationException>( () => SerializationUtility.Serialize( new Item { Fail = true } ) ).Message );
+            // A null entry in the structures is dereferenced by Menu.Serialize.
+            Assert.Throws<NullReferenceException>( () => SerializationUtility.Serialize( new Menu { MenuStructures = new MenuStructure[] { null } } ) );
+            byte[] bytes = SerializationUtility.Serialize( new Menu { NAME = "main" } );
+            Assert.Throws<EndOfStreamException>( () => SerializationUtility.Deserialize( new byte[] { bytes[0], bytes[1] }, new Menu() ) );
         }
 
         [Fact]

@@ -173,27 +173,26 @@ namespace Elsazo.CF.Configuration
         public List<ConfigurationProcessingAttributeValue> GetConfigurationProcessingAttributeValues(int configurationAttributeTypeId, ConfigurationProcessingAttributeValue cpav)
         {
             List<ConfigurationProcessingAttributeValue> values = new List<ConfigurationProcessingAttributeValue>();
-            ConfigurationProcessingAttributeValue[] candidates = null;
             if (cpav != null)
             {
-                candidates = cpav.ChildAttributeValues;
+                // A parent value holds the children of all its sub-attributes.
+                if (cpav.ChildAttributeValues != null)
+                {
+                    foreach (ConfigurationProcessingAttributeValue value in cpav.ChildAttributeValues)
+                    {
+                        if (value.CONFIGURATION_ATTRIBUTE_TYPE_ID == configurationAttributeTypeId)
+                        {
+                            values.Add(value);
+                        }
+                    }
+                }
             }
             else
             {
                 ConfigurationProcessingAttribute attribute = GetConfigurationProcessingAttribute(configurationAttributeTypeId);
-                if (attribute != null)
+                if (attribute != null && attribute.ConfigurationProcessingAttributeValues != null)
                 {
-                    candidates = attribute.ConfigurationProcessingAttributeValues;
-                }
-            }
-            if (candidates != null)
-            {
-                foreach (ConfigurationProcessingAttributeValue value in candidates)
-                {
-                    if (value != null && value.CONFIGURATION_ATTRIBUTE_TYPE_ID == configurationAttributeTypeId)
-                    {
-                        values.Add(value);
-                    }
+                    values.AddRange(attribute.ConfigurationProcessingAttributeValues);
                 }
             }
             values.Sort(new ConfigurationProcessingAttributeValueComparer());
@@ -305,7 +304,7 @@ namespace Elsazo.CF.Configuration
             {
                 foreach (ConfigurationProcessingAttribute attribute in m_ConfigurationProcessingAttributes)
                 {
-                    if (attribute != null && attribute.CONFIGURATION_ATTRIBUTE_TYPE_ID == configurationAttributeTypeId)
+                    if (attribute.CONFIGURATION_ATTRIBUTE_TYPE_ID == configurationAttributeTypeId)
                     {
                         return attribute;
                     }
