@@ -400,7 +400,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 				m_PROCESSED_DATETIMEIsNull = serializationInfoReader.ReadBoolean();
 
       // deserialize arrays
-				reader = serializationInfoReader;
 				m_TMSEntityAssns = null;
 				int TMSEntityAssnsSize = reader.ReadInt32();
 				// A stored count of -1 means the array was null and leaves m_TMSEntityAssns null.
@@ -443,7 +442,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 
 		
 				// deserialize arrays
-				reader = serializationInfoReader;
 				m_TMSEntityAssns = null;
 				int TMSEntityAssnsSize = reader.ReadInt32();
 				if (TMSEntityAssnsSize >= 0)
