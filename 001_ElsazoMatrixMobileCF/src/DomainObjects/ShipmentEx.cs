@@ -499,7 +499,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 				m_DEST_ADDRESS = m_DEST_ADDRESSIsNotNull ? null : currentReader.ReadString();
 				m_DEST_ADDRESSIsNull = currentReader.ReadBoolean();
 				// process members
-				reader = currentReader;
+				currentReader = reader;
 				m_ShipmentInstructions = null;
 				m_Services = null;
 				// A count of -1 leaves the array null and 0 gives an empty array. Any other
@@ -545,7 +545,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 				m_DEST_ADDRESS = m_DEST_ADDRESSIsNotNull ? null : currentReader.ReadString();
 				m_DEST_ADDRESSIsNull = currentReader.ReadBoolean();
 				// process members
-				reader = currentReader;
+				currentReader = reader;
 				m_ShipmentInstructions = null;
 				m_Services = null;
 				m_OriginADI = null;
