@@ -180,6 +180,9 @@ namespace Elsazo.Tests
             Assert.Equal( new[] { 6003, 6004, 6005, 6006 }, all.SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
             Assert.Equal( "Acme Plano Store", all.SHIPMENT_CONSOLIDATIONS[1].ULTIMATE_DEST_NAME );
             Assert.Empty( proxy.GetShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, "PICKUP", 0, true ).SHIPMENT_CONSOLIDATIONS );
+            Assert.Equal( new[] { 6003, 6004, 6006 }, proxy.GetShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, "DELIVERY", 31, false )
+                .SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
+            Assert.Empty( proxy.GetShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, "DELIVERY", 987654, false ).SHIPMENT_CONSOLIDATIONS );
 
             ShipmentConsolDoc arrived = proxy.GetArrivedShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, 0, true, 0, true, 0, true );
             Assert.Equal( new[] { 6004, 6005 }, arrived.SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
@@ -188,6 +191,9 @@ namespace Elsazo.Tests
                 .SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
             Assert.Equal( new[] { 6004 }, proxy.GetArrivedShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, 0, true, 9002, false, 0, true )
                 .SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
+            Assert.Equal( new[] { 6005 }, proxy.GetArrivedShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, 0, true, 0, true, 32, false )
+                .SHIPMENT_CONSOLIDATIONS.Select( c => c.EM_SHIPMENT_ID ) );
+            Assert.Empty( proxy.GetArrivedShipmentsToBeConsolidated( 9001, March( 10 ), March( 11 ), 10, 0, true, 0, true, 987654, false ).SHIPMENT_CONSOLIDATIONS );
 
             ShipmentDocLite lite = proxy.GetShipmentsToBeConsolidatedLite( 9001, March( 10 ), March( 11 ), 10, "DELIVERY", 0, true, true, false );
             Assert.Equal( new[] { "LPN0000004", "LPN0000005", "LPN0000006", "LPN0000011", "LPN0000013" }, lite.ShipmentLite.Select( l => l.PACKAGE_LABEL ) );

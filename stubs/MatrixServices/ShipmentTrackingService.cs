@@ -370,7 +370,8 @@ namespace MatrixServices
             return Consolidations(p.DEST_ENTITY_ID, AtDock(p.DEST_ENTITY_ID, p.BUSINESS_UNIT_ID).Where(s => s.Attribute("CONSOLIDATED_DATETIME") == null
                 && Dated(s, "RECEIVED_DATETIME", p.DATE_1, p.DATE_2)
                 && (p.CUSTOMER_IDIsNull || (int?)s.Attribute("CUSTOMER_ID") == p.CUSTOMER_ID)
-                && (p.ULTIMATE_DEST_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("ENTITY_ID") == p.ULTIMATE_DEST_ID)));
+                && (p.ULTIMATE_DEST_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("ENTITY_ID") == p.ULTIMATE_DEST_ID)
+                && (p.ULTIMATE_DEST_REGION_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("REGION_ID") == p.ULTIMATE_DEST_REGION_ID)));
         }
 
         /// <summary>
@@ -791,12 +792,14 @@ namespace MatrixServices
         }
 
         /// <summary>
-        /// Not consolidated yet, by the pickup date (DATE_TYPE "PICKUP") or else the delivery date.
+        /// Not consolidated yet, by the pickup date (DATE_TYPE "PICKUP") or else the delivery date,
+        /// and, with a region, bound for a location in it.
         /// </summary>
         private IEnumerable<XElement> ToBeConsolidated(GetShipmentsToBeConsolidatedParams p)
         {
             string date = p.DATE_TYPE == "PICKUP" ? "PICKUP_DATETIME" : "DELIVERY_DATETIME";
-            return AtDock(p.DEST_ENTITY_ID, p.BUSINESS_UNIT_ID).Where(s => s.Attribute("CONSOLIDATED_DATETIME") == null && Dated(s, date, p.DATE_1, p.DATE_2));
+            return AtDock(p.DEST_ENTITY_ID, p.BUSINESS_UNIT_ID).Where(s => s.Attribute("CONSOLIDATED_DATETIME") == null && Dated(s, date, p.DATE_1, p.DATE_2)
+                && (p.ULTIMATE_DEST_REGION_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("REGION_ID") == p.ULTIMATE_DEST_REGION_ID));
         }
 
         /// <summary>

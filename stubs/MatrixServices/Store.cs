@@ -25,14 +25,14 @@ namespace MatrixServices
         private int m_NextId;
 
         /// <summary>
-        /// Loads the data file. A file that can't be read leaves an empty store that says it did
-        /// not load (the diagnostic service reports it); LoadError tells why.
-        /// </summary>
-        /// <summary>
         /// data.xml beside the program (the build copies it there, and beside the tests).
         /// </summary>
         public static readonly string DefaultDataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml");
 
+        /// <summary>
+        /// Loads the data file. A file that can't be read leaves an empty store that says it did
+        /// not load (the diagnostic service reports it); LoadError tells why.
+        /// </summary>
         public Store(string dataFile)
         {
             try
