@@ -371,7 +371,7 @@ namespace MatrixServices
                 && Dated(s, "RECEIVED_DATETIME", p.DATE_1, p.DATE_2)
                 && (p.CUSTOMER_IDIsNull || (int?)s.Attribute("CUSTOMER_ID") == p.CUSTOMER_ID)
                 && (p.ULTIMATE_DEST_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("ENTITY_ID") == p.ULTIMATE_DEST_ID)
-                && (p.ULTIMATE_DEST_REGION_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("REGION_ID") == p.ULTIMATE_DEST_REGION_ID)));
+                && InRegion(s, p.ULTIMATE_DEST_REGION_ID, p.ULTIMATE_DEST_REGION_IDIsNull)));
         }
 
         /// <summary>
@@ -792,6 +792,14 @@ namespace MatrixServices
         }
 
         /// <summary>
+        /// Without a region (IsNull), any shipment; else one whose ship-to location lies in it.
+        /// </summary>
+        private bool InRegion(XElement shipment, int regionId, bool regionIdIsNull)
+        {
+            return regionIdIsNull || (int?)Location((string)shipment.Attribute("SHIPTO_ALIAS"))?.Attribute("REGION_ID") == regionId;
+        }
+
+        /// <summary>
         /// Not consolidated yet, by the pickup date (DATE_TYPE "PICKUP") or else the delivery date,
         /// and, with a region, bound for a location in it.
         /// </summary>
@@ -799,7 +807,7 @@ namespace MatrixServices
         {
             string date = p.DATE_TYPE == "PICKUP" ? "PICKUP_DATETIME" : "DELIVERY_DATETIME";
             return AtDock(p.DEST_ENTITY_ID, p.BUSINESS_UNIT_ID).Where(s => s.Attribute("CONSOLIDATED_DATETIME") == null && Dated(s, date, p.DATE_1, p.DATE_2)
-                && (p.ULTIMATE_DEST_REGION_IDIsNull || (int?)Location((string)s.Attribute("SHIPTO_ALIAS"))?.Attribute("REGION_ID") == p.ULTIMATE_DEST_REGION_ID));
+                && InRegion(s, p.ULTIMATE_DEST_REGION_ID, p.ULTIMATE_DEST_REGION_IDIsNull));
         }
 
         /// <summary>
