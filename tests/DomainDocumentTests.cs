@@ -137,6 +137,8 @@ namespace Elsazo.Tests
                 {
                     DomainObject o = (DomainObject) Activator.CreateInstance( t );
                     foreach (FieldInfo f in Fields( t ).Where( f => f.FieldType == typeof( string ) )) f.SetValue( o, new string( 'x', length ) );
+                    // Ids are set too, so that a sentinel foreign key is not what throws.
+                    foreach (FieldInfo f in Fields( t ).Where( f => f.FieldType == typeof( int ) )) f.SetValue( o, 1 );
                     if (length == 0) o.Validate();
                     else if (Record.Exception( () => o.Validate() ) is StringLengthException) checking++;
                     else Assert.Null( Record.Exception( () => o.Validate() ) );

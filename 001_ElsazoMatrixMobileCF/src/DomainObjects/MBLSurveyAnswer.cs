@@ -505,9 +505,12 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 
 		/// <summary>
 		/// Throws an exception if any column is an invalid value.  Checks to make sure all non-nullable fields
-		/// do not contain nulls, and that foreign keys do not contain sentinel values.
+		/// do not contain nulls, and that the question foreign key does not contain its sentinel value. The
+		/// survey instance id may still hold it: a new survey's answers get that id when the instance is inserted.
 		/// </summary>
 		override public void Validate() {
+			if (m_SCM_SURVEY_QUESTION_ID == int.MinValue)
+				throw new InvalidOperationException(TypeName + " " + Version + ": m_SCM_SURVEY_QUESTION_ID is not set.");
 			// The limit is 255 characters, not bytes. For example, a 256-character comment throws,
 			// while 255 characters passes, even if its UTF-8 form is longer.
 			if (m_RESULT_VALUE != null && m_RESULT_VALUE.Length > 255)
