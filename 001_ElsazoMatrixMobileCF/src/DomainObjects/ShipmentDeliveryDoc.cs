@@ -472,6 +472,19 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
                         m_ShipmentServices[i] = ServiceInstance.Deserialize(reader2, serializationContext);
                     }
                 }
+				// Blocks written with only four arrays end here; otherwise the audits follow.
+				if (reader2.BaseStream.Position < reader2.BaseStream.Length)
+				{
+					int AUDITS_Length = reader2.ReadInt32();
+					if (AUDITS_Length >= 0)
+					{
+						m_AUDITS = new MBLAudit[AUDITS_Length];
+						for (int i = 0; i < AUDITS_Length; ++i)
+						{
+							m_AUDITS[i] = MBLAudit.Deserialize(reader2, serializationContext);
+						}
+					}
+				}
 			}
 			else
 			{
