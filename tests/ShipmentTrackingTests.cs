@@ -199,6 +199,7 @@ namespace Elsazo.Tests
             Assert.Equal( new[] { "LPN0000004", "LPN0000005", "LPN0000006", "LPN0000011", "LPN0000013" }, lite.ShipmentLite.Select( l => l.PACKAGE_LABEL ) );
             Assert.Equal( "MST0000002", lite.ShipmentLite[1].MASTER_LABEL );
             Assert.Equal( new[] { 6003, 6006 }, lite.NOT_RECEIVED_EMS_IDS );
+            Assert.Empty( proxy.GetShipmentsToBeConsolidatedLite( 9001, March( 10 ), March( 11 ), 10, "DELIVERY", 32, false, true, false ).NOT_RECEIVED_EMS_IDS );
             Assert.Equal( new[] { "DAL-DOCK", "ACME-PLANO", "BOLT-IRV" }, lite.LocationContext.Select( l => l.LOCATION_ALIAS ) );
         }
 

@@ -301,8 +301,7 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 				}
 				else if(serializedCount == 0)
 					m_NextIntEntity = new NextIntEntity[0];
-				// For the EMS ids, a count of 0 leaves the field null rather than an empty array,
-				// so an empty list reads back as null.
+				// For the EMS ids, a count of 0 gives an empty array.
 				serializedCount = info.ReadInt32();
 				if(serializedCount > 0)
 				{
@@ -310,6 +309,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 					for(int i = 0; i < serializedCount; i++)
 						m_NOT_RECEIVED_EMS_IDS[i] = info.ReadInt32();
 				}
+				else if(serializedCount == 0)
+					m_NOT_RECEIVED_EMS_IDS = new int[0];
 			}
 		}
 		
