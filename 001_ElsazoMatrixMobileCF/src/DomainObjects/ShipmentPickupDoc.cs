@@ -522,10 +522,22 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 						m_ShipmentServices[i] = ServiceInstance.Deserialize(info, serializationContext);
 					}
 				}
+				if (info.BaseStream.Position < info.BaseStream.Length)
+				{
+					int m_AUDITSArrayLength = info.ReadInt32();
+					if (m_AUDITSArrayLength >= 0)
+					{
+						m_AUDITS = new MBLAudit[m_AUDITSArrayLength];
+						for (int i = 0; i < m_AUDITSArrayLength; i++)
+						{
+							m_AUDITS[i] = MBLAudit.Deserialize(info, serializationContext);
+						}
+					}
+				}
 			}
 			else
 			{
-				// Unlike the two named branches, this one also reads the audit array after the
+				// Unlike the 1.0.0.0 branch, this one also reads the audit array after the
 				// shipment services.
 				m_BUSINESS_UNIT_ID = info.ReadInt32();
 				m_TRIP_INSTANCE_ID = info.ReadInt32();
