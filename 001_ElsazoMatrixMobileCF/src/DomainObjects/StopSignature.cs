@@ -257,6 +257,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 			m_REVISION_DATETIME = DateTime.MinValue;
 			m_IMAGE_TYPE_ID = int.MinValue;
 			m_IMAGE_TYPE_IDIsNull = true;
+			m_EMAIL_ADDRESS = null;
+			m_EMAIL_ADDRESSIsNull = true;
 			#endregion
 
 			int recordLength = reader.ReadInt32();
