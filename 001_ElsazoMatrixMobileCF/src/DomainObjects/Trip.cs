@@ -3535,6 +3535,8 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 														m_POWER_UNIT_NUMBER = info.ReadString();
 													}
 													m_POWER_UNIT_NUMBERIsNull = info.ReadBoolean();
+													m_POWER_UNIT_TYPE_ID = info.ReadInt32();
+													m_POWER_UNIT_TYPE_IDIsNull = info.ReadBoolean();
 													info = reader;
 													m_STOPS = null;
 													m_ATTRIBUTES = null;
