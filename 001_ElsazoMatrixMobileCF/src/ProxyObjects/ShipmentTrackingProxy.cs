@@ -94,6 +94,12 @@ namespace Elsazo.MatrixMobile.CF.ProxyObjects
 				httpResponse = (HttpWebResponse)pingSite.GetResponse(); 
 				HttpStatusCode status = httpResponse.StatusCode; 
 			}
+			catch (WebException ex)
+			{
+				// An error status still carries a response, which is closed to release its connection.
+				if (ex.Response != null)
+					ex.Response.Close();
+			}
 			catch (Exception)
 			{
 				//Just a connection that we don't care about, so we just swallow it
