@@ -38,7 +38,7 @@ namespace Elsazo.Tests
 
             StatisticalDiagnostic.AddDiagonisticTest( "other" );
             StatisticalDiagnostic.AddDiagonisticTest( "trip" );
-            Assert.Null( StatisticalDiagnostic.BuildDiagnosticsReport( "other" ) );
+            Assert.NotNull( StatisticalDiagnostic.BuildDiagnosticsReport( "other" ) );
         }
 
         [Fact]

@@ -47,16 +47,16 @@ namespace Elsazo.CF.Diagnostics
 
             if (ShowDiagnostics)
             {
-                // Matching is by exact name; a second add with the same name replaces the whole
-                // list with one fresh group, not a second entry.
+                // Matching is by exact name; a second add with the same name replaces that
+                // group with a fresh one, not a second entry.
                 StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroupName);
                 if (statiscalReporter != null)
                 {
                     if (statiscalReporter.stopWatch.IsRunning)
                         statiscalReporter.stopWatch.Stop();
-                    // Finding an existing group with this name discards every group, not just the
-                    // match, so only the most recent group keeps its timers and comments.
-                    diagnosticTests.Clear();
+                    // Finding an existing group with this name discards only that group; the
+                    // others keep their timers and comments.
+                    diagnosticTests.Remove(statiscalReporter);
 
                 }
                 diagnosticTests.Add(new StatisticalDiagnosticTest { Testgroup = testGroupName, Comment = comment });
