@@ -20,6 +20,7 @@ namespace Elsazo.Tests
             Assert.Throws<ArgumentException>( () => c.Add( new ConfigurationProcessingAttributeValue() ) );
             Assert.Throws<ArgumentException>( () => c.IndexOf( new Menu() ) );
             Assert.Throws<ArgumentException>( () => c.Remove( new MenuItem() ) );
+            Assert.Throws<ArgumentException>( () => c[0] = new Menu() );
             Assert.Throws<ArgumentException>( () => new DomainObjectCollection( typeof( DomainObject ) ).Add( a ) );
             DomainObject[] arr = c.ToArray();
             Assert.IsType<ConfigurationProcessingAttribute[]>( arr );

@@ -1,9 +1,9 @@
 /*
  * Holds DomainObjects of exactly one runtime type, fixed when the collection is created. Add,
- * IndexOf, Insert and Remove each pass the argument's runtime type to ValidateType before touching
- * the underlying CollectionBase list. A subclass of the declared type is rejected just like an
- * unrelated type. ToArray copies the elements into an array whose element type is the declared
- * type, so callers get, for example, a Customer[] typed as DomainObject[].
+ * IndexOf, Insert, Remove and the indexer's setter each pass the argument's runtime type to
+ * ValidateType before touching the underlying CollectionBase list. A subclass of the declared type
+ * is rejected just like an unrelated type. ToArray copies the elements into an array whose element
+ * type is the declared type, so callers get, for example, a Customer[] typed as DomainObject[].
  */
 using System;
 using System.Collections;
@@ -54,7 +54,7 @@ namespace PELVAVIO.Common.CompactFramework
         public DomainObject this[int index]
         {
             get { return (DomainObject) List[index]; }
-            set { List[index] = value; }
+            set { ValidateType( value.GetType() ); List[index] = value; }
         }
 
         /// <summary>
