@@ -116,6 +116,31 @@ namespace Elsazo.Tests
                 }
             }
             Assert.True( failures.Count == 0, string.Join( "\n", failures ) );
+
+            // Records these documents wrote, with every field, while they still stamped their earlier version.
+            foreach (KeyValuePair<Type, string> earlier in new Dictionary<Type, string> { { typeof( Trip ), "2.9.0.0" }, { typeof( ShipmentDeliveryDoc ), "2.1.0.0" }, { typeof( ShipmentPickupDoc ), "1.1.0.0" } })
+            {
+                object original = Fill( earlier.Key, 0, 1 );
+                IBinarySerializable copy = (IBinarySerializable) Activator.CreateInstance( earlier.Key );
+                SerializationUtility.Deserialize( Restamp( SerializationUtility.Serialize( (IBinarySerializable) original ), earlier.Value ), copy );
+                Assert.Null( Diff( original, copy, earlier.Key.Name ) );
+            }
+        }
+
+        // The version string opens the field block, after the record's length, its id and the block's length.
+        static byte[] Restamp( byte[] record, string version )
+        {
+            BinaryReader r = new BinaryReader( new MemoryStream( record ) );
+            int recordLength = r.ReadInt32(), id = r.ReadInt32(), blockLength = r.ReadInt32();
+            int grown = version.Length - r.ReadString().Length;
+            MemoryStream stamped = new MemoryStream();
+            BinaryWriter w = new BinaryWriter( stamped );
+            w.Write( recordLength + grown );
+            w.Write( id );
+            w.Write( blockLength + grown );
+            w.Write( version );
+            w.Write( r.ReadBytes( record.Length ) );
+            return stamped.ToArray();
         }
 
         [Fact]
