@@ -437,7 +437,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 			string version = r.ReadString();
 			
 			bool isNull;
-			bool notNull = false;
 			m_ENTITY_ID = r.ReadInt32();
 				isNull = r.ReadBoolean();
 				m_ENTITY_NAME = isNull? null :r.ReadString();

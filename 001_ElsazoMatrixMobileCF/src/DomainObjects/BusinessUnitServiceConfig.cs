@@ -317,7 +317,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 			System.IO.BinaryReader info = new System.IO.BinaryReader(stream, new System.Text.UTF8Encoding(false, true));
 			string serializationVersion = info.ReadString();
 			bool isNull;
-			bool hasChanges = false;
 			
 			m_BUSINESS_UNIT_SERVICE_CONFIG_ID = info.ReadInt32();
 			

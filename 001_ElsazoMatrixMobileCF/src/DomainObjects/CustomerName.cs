@@ -148,7 +148,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
             BinaryReader info = new BinaryReader(strm, new UTF8Encoding(false, true));
             string version = info.ReadString();
             bool tempnull;
-            bool notDone1 = false;
 
             m_CUSTOMER_ID = info.ReadInt32();
             tempnull = info.ReadBoolean();

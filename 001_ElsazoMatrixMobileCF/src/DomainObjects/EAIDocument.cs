@@ -276,7 +276,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
             global::System.IO.BinaryReader subReader = new global::System.IO.BinaryReader(memStream, new global::System.Text.UTF8Encoding(false, true));
             string version = subReader.ReadString();
             bool isNull;
-            bool flag = false;
             m_EAI_DOCUMENT_ID = subReader.ReadInt32();
             m_EAI_DOCUMENT_TYPE_ID = subReader.ReadInt32();
             m_MAX_RETRY_COUNT = subReader.ReadInt32();

@@ -202,7 +202,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects{
 			string version = valueReader.ReadString();
 			bool pbIsNull;
 			int len;
-			bool changingEventsEnabled=false;
 			this.m_TRIP_INSTANCE_ID = valueReader.ReadInt32();
 			this.m_STOP_DETAIL_INSTANCE_ID = valueReader.ReadInt32();
 			this.m_LOCATION_ID = valueReader.ReadInt32();

@@ -274,7 +274,6 @@ public class MBLAudit : DomainObject, System.Runtime.Serialization.ISerializable
 	    new BinaryReader(ms, new UTF8Encoding(false, true));
 	string version = r.ReadString();
 	bool isNull;
-	bool errorFound = false;
         m_TMS_ENTITY_TYPE_ID = r.ReadInt32();
 	m_TMS_ENTITY_TYPE_IDIsNull = r.ReadBoolean();
         m_TMS_ENTITY_ID = r.ReadInt32();

@@ -223,7 +223,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 			//Read the Version
 			//----------------------------------------------
 			string sVersion = reader.ReadString();
-			bool bIsEqual = false;
 
 			m_REASON_CODE_ID = reader.ReadInt32();
 			m_CUSTOMER_ID = reader.ReadInt32();

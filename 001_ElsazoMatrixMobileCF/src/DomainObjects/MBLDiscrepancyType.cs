@@ -148,7 +148,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects{
 				new BinaryReader(ms,new System.Text.UTF8Encoding(false,true));
 			string version = valueReader.ReadString();
 			bool pbIsNull;
-			bool changingEventsEnabled=false;
 			this.m_DISCREPANCY_TYPE_ID = valueReader.ReadInt32();
 			pbIsNull = valueReader.ReadBoolean();
 			// The description flag and the qualifier come after the description. That order must

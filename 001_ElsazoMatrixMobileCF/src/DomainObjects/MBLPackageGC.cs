@@ -385,7 +385,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 
 			Boolean isNull;
 
-			Boolean processPropertyIfWeDoNotKnowAboutIt = false;
 			// Fields must be read in exactly the order Serialize writes them. Any added field must
 			// go at the same position in both methods.
 			m_GOODS_CONDITION_ID = dataReader.ReadInt32();

@@ -231,7 +231,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 			// Read only to advance; never compared.
 			string version = localReader.ReadString();
 			bool isNull;
-			bool debug=false;
 			isNull = localReader.ReadBoolean();
 			m_PACKAGE_LABEL = isNull ? null : localReader.ReadString();
 			m_CONTAINMENT_TYPE_ID = localReader.ReadInt32();

@@ -151,7 +151,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects{
 			// The version is read to advance the stream, but it is not checked.
 			string version = valueReader.ReadString();
 			bool pbIsNull;
-			bool changingEventsEnabled=false;
 			this.m_SCM_FILE_TYPE_ID = valueReader.ReadInt32();
 			pbIsNull = valueReader.ReadBoolean();
 			// Every nullable string is preceded by a bool that is true when the string is null.

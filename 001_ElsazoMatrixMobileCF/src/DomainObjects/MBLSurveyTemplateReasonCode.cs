@@ -123,8 +123,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects {
 			System.IO.BinaryReader localReader = new System.IO.BinaryReader(stream, new System.Text.UTF8Encoding(false, true));
 			// Read only to move past it; the value is never compared.
 			string version = localReader.ReadString();
-			bool isNull;
-			bool debug=false;
 			m_SCM_SURVEY_TEMPLATE_ID = localReader.ReadInt32();
 			m_REASON_CODE_ID = localReader.ReadInt32();
 			localReader = reader;

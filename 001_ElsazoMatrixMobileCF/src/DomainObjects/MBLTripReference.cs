@@ -201,7 +201,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
 			//Read the Version
 			//----------------------------------------------
 			string sVersion = reader.ReadString();
-			bool bIsEqual = false;
 
 			m_TRIP_REFERENCE_ID = reader.ReadInt32();
 			m_REFERENCE_TYPE_ID = reader.ReadInt32();

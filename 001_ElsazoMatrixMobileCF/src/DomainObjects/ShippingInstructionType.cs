@@ -138,7 +138,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects
             // Read and discard Version ID - It has already been validated in the caller.
             string versionID = info.ReadString();
             bool valueIsNull;
-            bool b;
             
             
             

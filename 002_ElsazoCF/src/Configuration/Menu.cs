@@ -220,7 +220,6 @@ namespace Elsazo.CF.Configuration {
             // the fixed order that Serialize writes them.
             System.String packageVersion = br.ReadString();
             bool isDBNull;
-            bool requiresPackageUpdate = false;
             m_MENU_STRUCTURE_ID = br.ReadInt32();
             m_MENU_ID = br.ReadInt32();
             m_PARENT_MENU_ITEM_ID = br.ReadInt32();
@@ -624,7 +623,6 @@ namespace Elsazo.CF.Configuration {
             System.IO.BinaryReader br = new System.IO.BinaryReader(ms, new System.Text.UTF8Encoding(false, true));
             System.String packageVersion = br.ReadString();
             bool isDBNull;
-            bool requiresPackageUpdate = false;
             m_MENU_ID = br.ReadInt32();
             m_APPLICATION_ID = br.ReadInt32();
             m_MENU_SUBTYPE_ID = br.ReadInt32();

@@ -180,7 +180,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
             // Read and discard Version ID - It has already been validated in the caller.
             string versionID = info.ReadString();
             bool valueIsNull;
-            bool b;
             
             
             

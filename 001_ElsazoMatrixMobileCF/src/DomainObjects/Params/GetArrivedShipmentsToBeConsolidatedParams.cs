@@ -287,7 +287,6 @@ namespace Elsazo.MatrixMobile.CF.DomainObjects.Params
 			//Read the Version
 			//----------------------------------------------
 			string sVersion = reader.ReadString();
-			bool bIsEqual = false;
 
 			m_DEST_ENTITY_ID = reader.ReadInt32();
 			// Dates travel as Int64 ticks. DateTime.MinValue goes out as 0 and comes back as
