@@ -49,14 +49,14 @@ namespace Elsazo.CF.Diagnostics
             {
                 // Matching is by exact name; a second add with the same name replaces that
                 // group with a fresh one, not a second entry.
-                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroupName);
-                if (statiscalReporter != null)
+                StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroupName);
+                if (statisticalTest != null)
                 {
-                    if (statiscalReporter.stopWatch.IsRunning)
-                        statiscalReporter.stopWatch.Stop();
+                    if (statisticalTest.stopWatch.IsRunning)
+                        statisticalTest.stopWatch.Stop();
                     // Finding an existing group with this name discards only that group; the
                     // others keep their timers and comments.
-                    diagnosticTests.Remove(statiscalReporter);
+                    diagnosticTests.Remove(statisticalTest);
 
                 }
                 diagnosticTests.Add(new StatisticalDiagnosticTest { Testgroup = testGroupName, Comment = comment });
@@ -72,9 +72,9 @@ namespace Elsazo.CF.Diagnostics
                 {
                     if (ShowDiagnostics)
                     {
-                        StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
-                        if (statiscalReporter != null)
-                            statiscalReporter.mobileDiagnosticTimers.Add(new MobileDiagnosticTimer { Name = subTest });
+                        StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                        if (statisticalTest != null)
+                            statisticalTest.mobileDiagnosticTimers.Add(new MobileDiagnosticTimer { Name = subTest });
                     }
                 }
             }
@@ -87,11 +87,11 @@ namespace Elsazo.CF.Diagnostics
         {
             if (ShowDiagnostics)
             {
-                StatisticalDiagnosticTest statisitcaldiagnosticTest = BuildDiagnosticsReport(testGroupName);
+                StatisticalDiagnosticTest statisticalTest = BuildDiagnosticsReport(testGroupName);
 
-                using (Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer diagnosticTest = new Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer(statisitcaldiagnosticTest))
+                using (Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer viewer = new Elsazo.CF.Diagnostics.StatisticDiagnostocsViewer(statisticalTest))
                 {
-                    if (diagnosticTest.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                    if (viewer.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     {
                     }
                 }
@@ -109,18 +109,18 @@ namespace Elsazo.CF.Diagnostics
           
 
                 string report = null;
-                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroupName);
-                if (statiscalReporter != null)
+                StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroupName);
+                if (statisticalTest != null)
                 {
-                    report = "Test Name: " + statiscalReporter.Testgroup + Environment.NewLine;
-                    if (!String.IsNullOrEmpty(statiscalReporter.Comment))
+                    report = "Test Name: " + statisticalTest.Testgroup + Environment.NewLine;
+                    if (!String.IsNullOrEmpty(statisticalTest.Comment))
                     {
-                        report += "Comment: " + statiscalReporter.Comment + Environment.NewLine;
+                        report += "Comment: " + statisticalTest.Comment + Environment.NewLine;
                     }
                     // Milliseconds split into whole seconds and a three-digit fraction, e.g. 12345
                     // ms becomes "12.345 secs.".
-                    report += "Duration: " + (statiscalReporter.stopWatch.ElapsedMilliseconds / 1000).ToString() + "." + (statiscalReporter.stopWatch.ElapsedMilliseconds % 1000).ToString("000") + " secs." + Environment.NewLine + Environment.NewLine;
-                    foreach (MobileDiagnosticTimer mobileDiagnosticTimer in statiscalReporter.mobileDiagnosticTimers)
+                    report += "Duration: " + (statisticalTest.stopWatch.ElapsedMilliseconds / 1000).ToString() + "." + (statisticalTest.stopWatch.ElapsedMilliseconds % 1000).ToString("000") + " secs." + Environment.NewLine + Environment.NewLine;
+                    foreach (MobileDiagnosticTimer mobileDiagnosticTimer in statisticalTest.mobileDiagnosticTimers)
                     {
                         Int64 diffInMilliSeconds = 0;
                         report = report + " Sub test: " + mobileDiagnosticTimer.Name + Environment.NewLine;
@@ -153,7 +153,7 @@ namespace Elsazo.CF.Diagnostics
                         }
                        
                     }
-                  statiscalReporter.Report = report;
+                  statisticalTest.Report = report;
 
                 }
 
@@ -161,7 +161,7 @@ namespace Elsazo.CF.Diagnostics
 
                 // Returns null when no group has this name; Report is only rebuilt when the group
                 // exists.
-                return statiscalReporter;
+                return statisticalTest;
 
             
         }
@@ -171,20 +171,20 @@ namespace Elsazo.CF.Diagnostics
         {
             if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
             {
-                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
-                if (statiscalReporter != null)
+                StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statisticalTest != null)
                 {
                     // The group stopwatch only starts once, so sub-step offsets all share the
                     // group's origin; starting a sub-step also starts the group clock.
-                    if (!statiscalReporter.stopWatch.IsRunning)
-                        statiscalReporter.stopWatch.Start();
+                    if (!statisticalTest.stopWatch.IsRunning)
+                        statisticalTest.stopWatch.Start();
                     if (!String.IsNullOrEmpty(subTest))
                     {
                         // Only the first sub-step with a matching name is updated; duplicate names
                         // leave later entries untouched.
-                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        MobileDiagnosticTimer timer = statisticalTest.mobileDiagnosticTimers.Find(item => item.Name == subTest);
                         if (timer != null)
-                            timer.Start = statiscalReporter.stopWatch.ElapsedMilliseconds;
+                            timer.Start = statisticalTest.stopWatch.ElapsedMilliseconds;
                     }
 
                 }
@@ -195,22 +195,22 @@ namespace Elsazo.CF.Diagnostics
         {
             if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
             {
-                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
-                if (statiscalReporter != null)
+                StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statisticalTest != null)
                 {
                   
                     // Without a sub-step name this stops the group stopwatch; with one it records
                     // an offset and leaves the clock running.
                     if (!String.IsNullOrEmpty(subTest))
                     {
-                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        MobileDiagnosticTimer timer = statisticalTest.mobileDiagnosticTimers.Find(item => item.Name == subTest);
                         if (timer != null)
-                            timer.End = statiscalReporter.stopWatch.ElapsedMilliseconds;
+                            timer.End = statisticalTest.stopWatch.ElapsedMilliseconds;
                     }
                     else
                     {
-                        if (statiscalReporter.stopWatch.IsRunning == true)
-                            statiscalReporter.stopWatch.Stop();
+                        if (statisticalTest.stopWatch.IsRunning == true)
+                            statisticalTest.stopWatch.Stop();
                     }
 
                 }
@@ -223,20 +223,20 @@ namespace Elsazo.CF.Diagnostics
         {
             if (!String.IsNullOrEmpty(testGroup) && ShowDiagnostics)
             {
-                StatisticalDiagnosticTest statiscalReporter = diagnosticTests.Find(item => item.Testgroup == testGroup);
-                if (statiscalReporter != null)
+                StatisticalDiagnosticTest statisticalTest = diagnosticTests.Find(item => item.Testgroup == testGroup);
+                if (statisticalTest != null)
                 {
 
                     // An empty sub-step name sets the group comment, overwriting any comment given
                     // when the group was added.
                     if (!String.IsNullOrEmpty(subTest))
                     {
-                        MobileDiagnosticTimer timer = statiscalReporter.mobileDiagnosticTimers.Find(item => item.Name == subTest);
+                        MobileDiagnosticTimer timer = statisticalTest.mobileDiagnosticTimers.Find(item => item.Name == subTest);
                         if (timer != null)
                             timer.Comment = comment;
                     }
                     else
-                        statiscalReporter.Comment = comment;
+                        statisticalTest.Comment = comment;
 
                 }
             }
