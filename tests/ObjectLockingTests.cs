@@ -15,9 +15,10 @@ namespace Elsazo.Tests
             MBLDeliveryFullDoc delivery = new MBLDeliveryFullDoc { TRIP_INSTANCE_ID = 901, STOP_DETAIL_INSTANCE_ID = 1 };
             MBLReceiptFullDoc receipt = new MBLReceiptFullDoc { TRIP_INSTANCE_ID = 901, STOP_DETAIL_INSTANCE_ID = 2 };
             MBLAssetPickupDoc pickup = new MBLAssetPickupDoc { TRIP_INSTANCE_ID = 901, STOP_DETAIL_INSTANCE_ID = 3 };
-            ObjectLocking.Lock( delivery );
-            ObjectLocking.Lock( receipt );
-            ObjectLocking.Lock( pickup );
+            Assert.True( ObjectLocking.Lock( delivery ) );
+            Assert.True( ObjectLocking.Lock( receipt ) );
+            Assert.True( ObjectLocking.Lock( pickup ) );
+            Assert.False( ObjectLocking.Lock( new MBLReceiptFullDoc { TRIP_INSTANCE_ID = 901, STOP_DETAIL_INSTANCE_ID = 1 } ) );
             Matrix m = new Matrix();
             for (int stop = 1; stop <= 3; stop++) Assert.False( m.lockTripStop( 901, stop ) );
             Assert.True( m.lockTripStop( 902, 1 ) );
@@ -38,7 +39,7 @@ namespace Elsazo.Tests
             Trace.Listeners.Add( listener );
             try
             {
-                ObjectLocking.Lock( (MBLDeliveryFullDoc) null );
+                Assert.False( ObjectLocking.Lock( (MBLDeliveryFullDoc) null ) );
                 ObjectLocking.Unlock( (MBLReceiptFullDoc) null );
                 ObjectLocking.Lock( (MBLAssetPickupDoc) null );
             }

@@ -19,17 +19,19 @@ namespace Elsazo.MatrixMobile.CF {
 		}
 
 		#region MBLDELIVERYFULLDOC
-		public static void Lock(MBLDeliveryFullDoc deliveryFullDoc) {
+		public static bool Lock(MBLDeliveryFullDoc deliveryFullDoc) {
 			string title = "Elsazo.MatrixMobile.CF.ObjectLocking.Lock(MBLDeliveryFullDoc deliveryFullDoc)";
 			DebugUtility.LogMessage(title, LOG_LEVEL.INFO);
-			// A null document is logged as an error and nothing is locked, so the caller gets no
-			// exception.
+			// A null document is logged as an error and nothing is locked, so the caller gets
+			// false and no exception.
+			bool locked = false;
 			if (deliveryFullDoc != null) {
-				Lock(deliveryFullDoc, deliveryFullDoc.TRIP_INSTANCE_ID, deliveryFullDoc.STOP_DETAIL_INSTANCE_ID);
+				locked = Lock(deliveryFullDoc, deliveryFullDoc.TRIP_INSTANCE_ID, deliveryFullDoc.STOP_DETAIL_INSTANCE_ID);
 			} else {
 				DebugUtility.LogMessage("Null Parameter MBLDeliveryFullDoc", LOG_LEVEL.ERROR);
 			}
 			DebugUtility.LogMessage(title + " - Completed", LOG_LEVEL.INFO);
+			return locked;
 		}
 
 		public static void Unlock(MBLDeliveryFullDoc deliveryFullDoc) {
@@ -46,15 +48,17 @@ namespace Elsazo.MatrixMobile.CF {
 		#endregion
 
 		#region MBLRECEIPTFULLDOC
-		public static void Lock(MBLReceiptFullDoc receiptFullDoc) {
+		public static bool Lock(MBLReceiptFullDoc receiptFullDoc) {
 			string title = "Elsazo.MatrixMobile.CF.ObjectLocking.Lock(MBLReceiptFullDoc receiptFullDoc)";
 			DebugUtility.LogMessage(title, LOG_LEVEL.INFO);
+			bool locked = false;
 			if (receiptFullDoc != null) {
-				Lock(receiptFullDoc, receiptFullDoc.TRIP_INSTANCE_ID, receiptFullDoc.STOP_DETAIL_INSTANCE_ID);
+				locked = Lock(receiptFullDoc, receiptFullDoc.TRIP_INSTANCE_ID, receiptFullDoc.STOP_DETAIL_INSTANCE_ID);
 			} else {
 				DebugUtility.LogMessage("Null Parameter MBLReceiptFullDoc", LOG_LEVEL.ERROR);
 			}
 			DebugUtility.LogMessage(title + " - Completed", LOG_LEVEL.INFO);
+			return locked;
 		}
 
 		public static void Unlock(MBLReceiptFullDoc receiptFullDoc) {
@@ -70,15 +74,17 @@ namespace Elsazo.MatrixMobile.CF {
 		#endregion
 		
 		#region MBLASSETPICKUPDOC
-		public static void Lock(MBLAssetPickupDoc assetPickupDoc) {
+		public static bool Lock(MBLAssetPickupDoc assetPickupDoc) {
 			string title = "Elsazo.MatrixMobile.CF.ObjectLocking.Lock(MBLAssetPickupDoc assetPickupDoc)";
 			DebugUtility.LogMessage(title, LOG_LEVEL.INFO);
+			bool locked = false;
 			if (assetPickupDoc != null) {
-				Lock(assetPickupDoc, assetPickupDoc.TRIP_INSTANCE_ID, assetPickupDoc.STOP_DETAIL_INSTANCE_ID);
+				locked = Lock(assetPickupDoc, assetPickupDoc.TRIP_INSTANCE_ID, assetPickupDoc.STOP_DETAIL_INSTANCE_ID);
 			} else {
 				DebugUtility.LogMessage("Null Parameter MBLAssetPickupDoc", LOG_LEVEL.ERROR);
 			}
 			DebugUtility.LogMessage(title + " - Completed", LOG_LEVEL.INFO);
+			return locked;
 		}
 		
 		public static void Unlock(MBLAssetPickupDoc assetPickupDoc) {
@@ -95,10 +101,9 @@ namespace Elsazo.MatrixMobile.CF {
 
 		#region private
 		/// <summary>
-		/// Every exception is caught and logged here, so callers are never told that a lock attempt
-		/// failed.
+		/// Every exception is caught and logged here and gives false, as a stop already locked does.
 		/// </summary>
-		private static void Lock(DomainObject domainObject,int tripInstanceID, int stopDetailInstanceID) {
+		private static bool Lock(DomainObject domainObject,int tripInstanceID, int stopDetailInstanceID) {
 			string title = "Elsazo.MatrixMobile.CF.ObjectLocking.Lock(DomainObject domainObject,int tripInstanceID, int stopDetailInstanceID)";
 			try {
 				// The start and end perf entries are paired through the finally block, so an END
@@ -106,11 +111,12 @@ namespace Elsazo.MatrixMobile.CF {
 				Common.WritePerfLog(domainObject.TypeName, "Lock", "LOG_TYPE", "START", "");
 				DebugUtility.LogMessage(domainObject.TypeName, "Lock", LOG_LEVEL.INFO);
 				Matrix m = new Matrix();
-				// The boolean result is not passed back to the caller.
 				bool result = m.lockTripStop(tripInstanceID, stopDetailInstanceID);
+				return result;
 			} catch(Exception e) {
 				DebugUtility.LogError(title, e.GetType().ToString(), e.Message, "", "", e.Source, 0);
 				DebugUtility.LogMessage(title);
+				return false;
 			} finally {
 				Common.WritePerfLog(domainObject.TypeName, "Lock", "LOG_TYPE", "END", "");
 			}
